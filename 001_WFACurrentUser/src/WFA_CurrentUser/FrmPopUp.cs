@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace WFA_CurrentUser
+{
+    public partial class FrmPopUp : Form
+    {
+    }
+}

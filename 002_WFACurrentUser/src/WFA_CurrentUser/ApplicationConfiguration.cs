@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+namespace WFA_CurrentUser
+{
+    internal static class ApplicationConfiguration
+    {
+        /// <summary>
+        /// Call this before any window is created. SetCompatibleTextRenderingDefault throws
+        /// afterwards.
+        /// </summary>
+        public static void Initialize()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.SetHighDpiMode(HighDpiMode.SystemAware);
+        }
+    }
+}
