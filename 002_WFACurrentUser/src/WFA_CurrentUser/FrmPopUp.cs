@@ -7,12 +7,11 @@ namespace WFA_CurrentUser
     /// <summary>
     /// Pop-up that shows the user's name or email. It stays above other windows (TopMost).
     /// </summary>
-    public class FrmPopUp : Form
+    public partial class FrmPopUp : Form
     {
         private Button cmdName;
         private Button cmdEmail;
         private Button cmdOptions;
-        private IContainer components = null;
 
         public FrmPopUp()
         {
@@ -36,15 +35,6 @@ namespace WFA_CurrentUser
         {
             // Evaluated on every Load. Any role other than Administration leaves Options disabled.
             cmdOptions.Enabled = CurrentUser.DbRolle == enuDbRolle.Administration;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -3,13 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace WFA_CurrentUser
 {
-    public class FrmStart : Form
+    public partial class FrmStart : Form
     {
         private Label label1;
         private Label lblName;
         private Label lblRolle;
         private Button cmdExecute;
-        private IContainer components = null;
 
         public FrmStart()
         {
@@ -29,15 +28,6 @@ namespace WFA_CurrentUser
             // Filled once on Load. Later changes to CurrentUser are not shown.
             lblName.Text = CurrentUser.Lastname;
             lblRolle.Text = CurrentUser.DbRolle.ToString();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

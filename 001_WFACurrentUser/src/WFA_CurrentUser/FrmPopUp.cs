@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace WFA_CurrentUser
-{
-    public partial class FrmPopUp : Form
-    {
-    }
-}
