@@ -44,7 +44,6 @@ namespace System.Data.OleDb
         // The parameters have no names, so SQLite binds them by position to the ? in the SQL.
         public SqliteDataReader ExecuteReader(CommandBehavior behavior)
         {
-            sqlite.Parameters.Clear();
             foreach (var parameter in Parameters)
             {
                 sqlite.Parameters.Add(new SqliteParameter { Value = parameter.Value });
