@@ -45,13 +45,12 @@ namespace WFA_CurrentUser
 
         private void InitializeUser(string username)
         {
-            string connectionString = string.Empty;
             if (!File.Exists(AccessDbPath))
             {
-                throw new ArgumentException($"Access_DB nicht gefunden");
+                throw new ArgumentException("Access_DB nicht gefunden");
             }
             // Needs the Microsoft ACE OLEDB 12.0 provider installed on the machine.
-            connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + AccessDbPath + @";Persist Security Info=False;";
+            string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + AccessDbPath + @";Persist Security Info=False;";
             using (OleDbConnection connection = new OleDbConnection(connectionString))
             {
                 string sql = @"
@@ -72,7 +71,7 @@ namespace WFA_CurrentUser
                     // the query.
                     cmd.Parameters.Add(new OleDbParameter
                     {
-                        OleDbType = System.Data.OleDb.OleDbType.VarWChar,
+                        OleDbType = OleDbType.VarWChar,
                         Value = username
                     });
 
@@ -96,7 +95,7 @@ namespace WFA_CurrentUser
                                 // null in these columns throws.
                                 Id = reader.GetInt32(idId);
                                 // Byte values map directly onto the enum numbers, for example 2
-                                // gives Team2; unknown numbers pass through uncast-checked.
+                                // gives Team2; unknown numbers pass through unchecked.
                                 Abteilung = (enuAbteilung)reader.GetByte(abtId);
                                 DbRolle = (enuDbRolle)reader.GetByte(rolleId);
                                 // Null text columns stay null and leave the matching CurrentUser
