@@ -84,25 +84,25 @@ namespace WFA_CurrentUser
                         {
                             if (reader.Read())
                             {
-                                int idId = reader.GetOrdinal("Mitarbeiter_ID");
-                                int abtId = reader.GetOrdinal("Mitarbeiter_Abteilung_FID");
-                                int rolleId = reader.GetOrdinal("Mitarbeiter_DBRolle_FID");
-                                int vornameId = reader.GetOrdinal("Mitarbeiter_Vorname");
-                                int nachnameId = reader.GetOrdinal("Mitarbeiter_Nachname");
-                                int emailId = reader.GetOrdinal("Mitarbeiter_Email");
+                                int idOrdinal = reader.GetOrdinal("Mitarbeiter_ID");
+                                int abtOrdinal = reader.GetOrdinal("Mitarbeiter_Abteilung_FID");
+                                int rolleOrdinal = reader.GetOrdinal("Mitarbeiter_DBRolle_FID");
+                                int vornameOrdinal = reader.GetOrdinal("Mitarbeiter_Vorname");
+                                int nachnameOrdinal = reader.GetOrdinal("Mitarbeiter_Nachname");
+                                int emailOrdinal = reader.GetOrdinal("Mitarbeiter_Email");
 
                                 // Id, department and role are read without a DBNull check, so a
                                 // null in these columns throws.
-                                Id = reader.GetInt32(idId);
+                                Id = reader.GetInt32(idOrdinal);
                                 // Byte values map directly onto the enum numbers, for example 2
                                 // gives Team2; unknown numbers pass through unchecked.
-                                Abteilung = (enuAbteilung)reader.GetByte(abtId);
-                                DbRolle = (enuDbRolle)reader.GetByte(rolleId);
+                                Abteilung = (enuAbteilung)reader.GetByte(abtOrdinal);
+                                DbRolle = (enuDbRolle)reader.GetByte(rolleOrdinal);
                                 // Null text columns stay null and leave the matching CurrentUser
                                 // property open for a later write.
-                                Firstname = reader.IsDBNull(vornameId) ? null : reader.GetString(vornameId);
-                                Lastname = reader.IsDBNull(nachnameId) ? null : reader.GetString(nachnameId);
-                                Email = reader.IsDBNull(emailId) ? null : reader.GetString(emailId);
+                                Firstname = reader.IsDBNull(vornameOrdinal) ? null : reader.GetString(vornameOrdinal);
+                                Lastname = reader.IsDBNull(nachnameOrdinal) ? null : reader.GetString(nachnameOrdinal);
+                                Email = reader.IsDBNull(emailOrdinal) ? null : reader.GetString(emailOrdinal);
                                 Username = username;
                             }
                         }
